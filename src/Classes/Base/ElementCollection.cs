@@ -84,6 +84,7 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Classes.Base
                 NotifyPropertyChanged(Count, nameof(Count));
             }
         }
+
         #endregion
     }
 }

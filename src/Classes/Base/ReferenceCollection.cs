@@ -83,13 +83,18 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Classes.Base
         /// Removes the reference to an object.
         /// </summary>
         /// <param name="item">The referenced object.</param>
-        internal void Remove(T item)
+        /// <returns><c>true</c> when a reference to the object was removed.</returns>
+        internal bool Remove(T item)
         {
-            if (references.RemoveAll(reference => reference.Reference == item) > 0)
+            if (references.RemoveAll(reference => reference.Reference == item) == 0)
             {
-                NotifyPropertyChanged(Count, nameof(Count));
+                return false;
             }
+
+            NotifyPropertyChanged(Count, nameof(Count));
+            return true;
         }
+
         #endregion
     }
 }
