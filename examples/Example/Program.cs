@@ -71,8 +71,7 @@ namespace Example
 
         private static string PortName(IVpuPortBase vpuPort)
         {
-            var vectorialPort = vpuPort as IVectorialVpuPort;
-            return vpuPort.Owner.Name + "." + vpuPort.Name + (vectorialPort != null ? "[" + vectorialPort.ArraySize + "]" : string.Empty);
+            return vpuPort.Owner.Name + "." + vpuPort.Name + (vpuPort is IVectorialVpuPort vectorialPort ? "[" + vectorialPort.ArraySize + "]" : string.Empty);
         }
 
         #endregion

@@ -12,8 +12,7 @@ namespace VeosObjectModel.Tests
         private static IVpuPortBase AddPort(IVpu vpu, string name, VpuPortDirection direction, uint arraySize = 0)
         {
             IVpuPortBase port = arraySize == 0 ? (IVpuPortBase)vpu.AddNewScalarVpuPort(Guid.NewGuid()) : vpu.AddNewVectorialVpuPort(Guid.NewGuid());
-            var vectorialPort = port as IVectorialVpuPort;
-            if (vectorialPort != null)
+            if (port is IVectorialVpuPort vectorialPort)
             {
                 vectorialPort.ArraySize = arraySize;
             }

@@ -178,8 +178,7 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
             int connectedCount = 0;
             foreach (IVpuPortBase inputPort in vpuPorts.Where(item => item.Direction == VpuPortDirection.In))
             {
-                IVpuPortBase outputPort;
-                if (VpuPortBase.ElementsOf(inputPort).Any(item => item.IsConnected) || !outputPorts.TryGetValue(inputPort.Name, out outputPort))
+                if (VpuPortBase.ElementsOf(inputPort).Any(item => item.IsConnected) || !outputPorts.TryGetValue(inputPort.Name, out IVpuPortBase outputPort))
                 {
                     continue;
                 }

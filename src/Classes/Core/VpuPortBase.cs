@@ -94,8 +94,7 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
         /// <returns>The data elements in index order.</returns>
         internal static IVpuPortDataElement[] ElementsOf(IVpuPortBase vpuPort)
         {
-            var scalarPort = vpuPort as IScalarVpuPort;
-            return scalarPort != null ? new[] { scalarPort.Element } : ((IVectorialVpuPort)vpuPort).Elements;
+            return vpuPort is IScalarVpuPort scalarPort ? new[] { scalarPort.Element } : ((IVectorialVpuPort)vpuPort).Elements;
         }
 
         #endregion

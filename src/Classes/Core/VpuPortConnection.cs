@@ -64,8 +64,7 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
 
         public void ConnectToVpuPort(IVpuPortBase vpuPort)
         {
-            var scalarPort = vpuPort as IScalarVpuPort;
-            if (scalarPort != null)
+            if (vpuPort is IScalarVpuPort scalarPort)
             {
                 ConnectToVpuPort(scalarPort);
             }
